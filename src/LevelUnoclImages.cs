@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LevelUnoclImages : MonoBehaviour {
+
+
+    int levelscopmpleted;
+    public GameObject[] lockimages;
+
+	// Use this for initialization
+	void Start () {
+
+        levelscopmpleted = PlayerPrefs.GetInt("level");
+
+        levelUnlock();
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+
+    void levelUnlock()
+    {
+        for (int i = 2; i <= levelscopmpleted; i++)
+        {
+            lockimages[i - 2].SetActive(false);
+        }
+    }
+	}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LevelUnoclImages1: MonoBehaviour {
+
+
+    int  levelscopmpleted;
+    public GameObject[] lockimages;
+
+    // Use this for initialization
+    void Start()
+    {
+
+        levelscopmpleted = PlayerPrefs.GetInt("levelnormal");
+
+        levelUnlock();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+
+    void levelUnlock()
+    {
+        for (int i = 2; i <= levelscopmpleted; i++)
+        {
+            lockimages[i - 2].SetActive(false);
+        }
+    }
+}
