@@ -320,11 +320,11 @@ public class vehicle_selection : MonoBehaviour
 		}
 
 		if (val == 2) {
-			// This branch checks for and deducts 2000.
-			if (c >= 2000) {
+			// Checks for and deducts 3000, the price shown for this vehicle.
+			if (c >= 3000) {
 				PlayerPrefs.SetInt ("VehicleSel2", 1);
 				GameObject.Find ("coin_value").GetComponent<UnityEngine.UI.Text> ().enabled = false;
-				total = c - 2000;
+				total = c - 3000;
 				GameObject.Find ("Coin_text").GetComponent<UnityEngine.UI.Text> ().text = total.ToString();
 				PlayerPrefs.SetInt ("TotalCoins", total);
 				Unlock.SetActive (false);
