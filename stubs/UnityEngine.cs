@@ -179,38 +179,30 @@ namespace UnityEngine
             Refresh();
         }
 
-        // One frame: input, Start, Update, coroutines, invokes, destroys, then a pending scene load.
+        // One frame: Start, input, Start for what the input turned on, Update, coroutines, invokes, destroys, then a pending scene load.
         public static void Step(float seconds, Action input = null)
         {
             frames++;
             Time.deltaTime = seconds * Time.timeScale;
             Time.time += Time.deltaTime;
             Refresh();
+            Start();
             if (input != null) Try(input);
-            for (bool again = true; again;)
-            {
-                again = false;
-                foreach (var b in Behaviours().ToList())
-                    if (b is MonoBehaviour && !b.started && b.running)
-                    {
-                        b.started = again = true;
-                        Send(b, "Start");
-                    }
-            }
+            Start();
             foreach (var b in Behaviours().ToList()) if (b is MonoBehaviour && b.started && b.running) Send(b, "Update");
             foreach (var r in routines.ToList())
             {
                 if (r.owner.destroyed || !r.owner.gameObject.activeInHierarchy) routines.Remove(r);
-                else if (r.frame < frames && Time.time >= r.until) Advance(r);
+                else if (r.frame < frames && Due(r.until)) Advance(r);
             }
             foreach (var i in invokes.ToList())
-                if (Time.time >= i.time)
+                if (Due(i.time))
                 {
                     invokes.Remove(i);
                     if (!i.owner.destroyed) Send(i.owner, i.method);
                 }
             foreach (var d in destroys.ToList())
-                if (Time.time >= d.time)
+                if (Due(d.time))
                 {
                     destroys.Remove(d);
                     if (!d.obj.destroyed) Kill(d.obj);
@@ -220,6 +212,24 @@ namespace UnityEngine
                 var p = pending;
                 pending = null;
                 Load(p);
+            }
+        }
+
+        // Frames of 0.02 s that add up to a wait end it, float rounding aside.
+        static bool Due(float time) => Time.time + 0.001f >= time;
+
+        // Start for each behaviour that is running and has not started, those that these start included.
+        static void Start()
+        {
+            for (bool again = true; again;)
+            {
+                again = false;
+                foreach (var b in Behaviours().ToList())
+                    if (b is MonoBehaviour && !b.started && b.running)
+                    {
+                        b.started = again = true;
+                        Send(b, "Start");
+                    }
             }
         }
 

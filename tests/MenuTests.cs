@@ -120,14 +120,14 @@ public class MenuTests : Play
     [Fact]
     public void EachLevelListLoadsItsModeWithTheLevelChosen()
     {
-        Do("load 1", "press MainMenu.Play", "press MainMenu.next", "press MainMenu.career", "press MainMenu.easy", "press EASY_LS.LevelFour");
+        Career("easy", "LevelFour");
         Assert.Equal("Easy", Engine.scene);
         Assert.Equal(4, EASY_LS.LevelSelected);
         Assert.EndsWith("ad: ShowInterstitial\nscene: Easy\n", Output);
-        Do("load 1", "press MainMenu.Play", "press MainMenu.next", "press MainMenu.career", "press MainMenu.medium", "press NORMAL_LS.LevelFifteen");
+        Career("medium", "LevelFifteen");
         Assert.Equal("Normal", Engine.scene);
         Assert.Equal(15, NORMAL_LS.LevelSelected);
-        Do("load 1", "press MainMenu.Play", "press MainMenu.next", "press MainMenu.career", "press MainMenu.hard", "press HARD_LS.LevelOne");
+        Career("hard", "LevelOne");
         Assert.Equal("Hard", Engine.scene);
         Assert.Equal(1, HARD_LS.LevelSelected);
     }

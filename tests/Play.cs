@@ -21,6 +21,7 @@ public abstract class Play : IDisposable
         Time.timeScale = 1;
         AudioListener.pause = false;
         MainMenuButtonHandler.LevelSelectionPanel = Femalecollision.DropPassenger = false;
+        CoinsColletts.currentLevelCoins = 0;
         EASY_LS.LevelSelected = NORMAL_LS.LevelSelected = HARD_LS.LevelSelected = 0;
         Scenes.Register();
     }
@@ -32,6 +33,13 @@ public abstract class Play : IDisposable
     protected static void Do(params string[] lines)
     {
         foreach (var line in lines) Host.Do(line);
+    }
+
+    // Chooses a career level from the menu's lists: mode easy, medium or hard, level LevelOne..LevelFifteen.
+    protected static void Career(string mode, string level)
+    {
+        var list = mode == "easy" ? "EASY_LS" : mode == "medium" ? "NORMAL_LS" : "HARD_LS";
+        Do("load 1", "press MainMenu.Play", "press MainMenu.next", "press MainMenu.career", "press MainMenu." + mode, "press " + list + "." + level);
     }
 
     protected static GameObject Find(string name) => Engine.objects.First(o => o.name == name);
