@@ -44,8 +44,6 @@ namespace UnityEngine
             Engine.Refresh();
             return go as T;
         }
-
-        public override string ToString() => name;
     }
 
     public class GameObject : Object
