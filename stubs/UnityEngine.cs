@@ -89,6 +89,7 @@ namespace UnityEngine
                 transform = t;
             }
             components.Add(c);
+            Engine.Refresh();
             return c;
         }
 
@@ -183,10 +184,12 @@ namespace UnityEngine
             frames++;
             Time.deltaTime = seconds * Time.timeScale;
             Time.time += Time.deltaTime;
-            Refresh();
             Start();
-            if (input != null) Try(input);
-            Start();
+            if (input != null)
+            {
+                Try(input);
+                Start();
+            }
             foreach (var b in Behaviours().ToList()) if (b is MonoBehaviour && b.started && b.running) Send(b, "Update");
             foreach (var r in routines.ToList())
             {
@@ -358,8 +361,8 @@ namespace UnityEngine
             file = path;
             values.Clear();
             if (File.Exists(path))
-                foreach (var line in File.ReadAllLines(path).Where(l => l.Contains('=')))
-                    values[line.Split('=')[0]] = int.Parse(line.Split('=')[1]);
+                foreach (var pair in File.ReadAllLines(path).Select(l => l.Split('=')).Where(p => p.Length == 2))
+                    values[pair[0]] = int.Parse(pair[1]);
         }
 
         public static int GetInt(string key) => values.TryGetValue(key, out var v) ? v : 0;
@@ -448,7 +451,13 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Quaternion rotation = Quaternion.identity;
-        public Transform parent;
+        Transform up;
+
+        public Transform parent
+        {
+            get => up;
+            set { up = value; Engine.Refresh(); }
+        }
 
         public void LookAt(Transform target)
         {
