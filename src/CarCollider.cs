@@ -119,8 +119,9 @@ public class CarCollider : MonoBehaviour {
 		Time.timeScale = 0.2f;
 
 		yield return new WaitForSeconds (0.75f);
-		// This forces scale back to 1 whatever was set meanwhile.
-		Time.timeScale = 1f;
+		// Back to full speed, unless the third wall hit (crash) failed the level: then play stays
+		// frozen behind the fail panel, as after a pedestrian hit.
+		Time.timeScale = crash ? 0.0001f : 1f;
 
 		CrashCamera.SetActive (false);
 

@@ -133,6 +133,7 @@ public class MaleCollision : MonoBehaviour
 
         if (other.gameObject.tag == "dropm1")
         {
+            AudioSource.PlayClipAtPoint(m1dropsound, transform.position);
             MD1.transform.gameObject.SetActive(true);
             Hundred.SetActive(true);
             StartCoroutine(Anim());

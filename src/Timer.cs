@@ -25,7 +25,7 @@ public class Timer : MonoBehaviour {
 		// Integer division gives whole minutes and % gives the remainder. For example, 125.4 s
 		// shows as "2:5".
 		string mins = ((int)startTime / 60).ToString(); //convert time into minutes
-		string secs = (startTime % 60).ToString("f0"); //convert time into seconds
+		string secs = ((int)startTime % 60).ToString(); //convert time into seconds
 		timeText.text = mins + ":" + secs; // display minutes and seconds
 
 		if (startTime <= 0) //when the timer reach zero

@@ -132,6 +132,7 @@ public class malefreemode : MonoBehaviour
 
         if (other.gameObject.tag == "dropm1")
         {
+            AudioSource.PlayClipAtPoint(m1dropsound, transform.position);
             MD1.transform.gameObject.SetActive(true);
             Hundred.SetActive(true);
             StartCoroutine(Anim());

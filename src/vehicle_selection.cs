@@ -45,6 +45,7 @@ public class vehicle_selection : MonoBehaviour
 	}
 //calls from editor.
 	public void gun_select( int val){
+		this.val = val;
 		PlayerPrefs.SetInt ("VehicleSelection", val);
 		for (int i = 0; i < gun.Length; i++)
 		{
@@ -102,8 +103,8 @@ public class vehicle_selection : MonoBehaviour
 	//calls from editor.
 	public void press_left ()
 	{
-		// Steps up to 4 at most, so gun needs an entry at every index this can reach.
-		if (val < 4) {
+		// Steps up to 3 at most, the last of the four vehicles.
+		if (val < 3) {
 			val = val + 1;
 		}
 		

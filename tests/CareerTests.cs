@@ -131,11 +131,11 @@ public class CareerTests : Play
     public void TheClockRunsOutIntoTheFailScreen()
     {
         Career("easy", "LevelOne");
-        Do("wait 1");
+        Do("wait 0.5");
         Assert.Equal("2:59", Text("timeText"));
-        Do("press Timer.startTime 65", "wait 1");
+        Do("press Timer.startTime 65", "wait 0.5");
         Assert.Equal("1:4", Text("timeText"));
-        Do("wait 64.1");
+        Do("wait 64.6");
         Assert.Equal(0, Time.timeScale);
         Assert.True(Shown("LevelFail"));
     }

@@ -52,6 +52,8 @@ public class GamePlayTests : Play
         Do("hit ColliderTag");
         Assert.True(Shown("LevelFailed") && !Shown("timerText"));
         Assert.EndsWith("sound: crash\n", Output);
+        Do("wait 3.8", "stay LevelCompletedTag 4.1");
+        Assert.True(!Shown("LevelCompleted") && Time.timeScale == 0.0001f);
     }
 
     [Fact]
