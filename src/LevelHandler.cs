@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 public class LevelHandler : MonoBehaviour {
 
-	AudioSource timerunningClip;
+	AudioSource timerAudioSource;
 	public AudioClip[] GamePlaySpeek;
 
 
@@ -38,7 +38,7 @@ public class LevelHandler : MonoBehaviour {
 	{
 
 		pos = new Vector3(0, 4, 0);
-		timerunningClip= GetComponent <AudioSource> ();
+		timerAudioSource= GetComponent <AudioSource> ();
 		// Levels are 1-based: level N activates LevelArray[N-1]. Car indices do not follow the
 		// level number. A value with no branch, such as 0 when never set, activates nothing and
 		// leaves Timer at its previous value.
@@ -219,9 +219,9 @@ public class LevelHandler : MonoBehaviour {
 	}
 	IEnumerator startAudioClip(AudioClip sound)
 	{
-		timerunningClip.clip=sound;
-		timerunningClip.enabled=true;
-		yield return new WaitForSeconds(timerunningClip.clip.length);
-		timerunningClip.enabled=false;
+		timerAudioSource.clip=sound;
+		timerAudioSource.enabled=true;
+		yield return new WaitForSeconds(timerAudioSource.clip.length);
+		timerAudioSource.enabled=false;
 	}
 }

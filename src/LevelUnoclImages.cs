@@ -4,13 +4,13 @@ using UnityEngine.UI;
 public class LevelUnoclImages : MonoBehaviour {
 
 
-    int levelscopmpleted;
+    int levelsCompleted;
     public GameObject[] lockimages;
 
 	// Use this for initialization
 	void Start () {
 
-        levelscopmpleted = PlayerPrefs.GetInt("level");
+        levelsCompleted = PlayerPrefs.GetInt("level");
 
         levelUnlock();
 	
@@ -24,7 +24,7 @@ public class LevelUnoclImages : MonoBehaviour {
 
     void levelUnlock()
     {
-        for (int i = 2; i <= levelscopmpleted; i++)
+        for (int i = 2; i <= levelsCompleted; i++)
         {
             lockimages[i - 2].SetActive(false);
         }

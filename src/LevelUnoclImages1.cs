@@ -4,14 +4,14 @@ using UnityEngine.UI;
 public class LevelUnoclImages1: MonoBehaviour {
 
 
-    int  levelscopmpleted;
+    int  levelsCompleted;
     public GameObject[] lockimages;
 
     // Use this for initialization
     void Start()
     {
 
-        levelscopmpleted = PlayerPrefs.GetInt("levelnormal");
+        levelsCompleted = PlayerPrefs.GetInt("levelnormal");
 
         levelUnlock();
 
@@ -26,7 +26,7 @@ public class LevelUnoclImages1: MonoBehaviour {
 
     void levelUnlock()
     {
-        for (int i = 2; i <= levelscopmpleted; i++)
+        for (int i = 2; i <= levelsCompleted; i++)
         {
             lockimages[i - 2].SetActive(false);
         }

@@ -4,13 +4,13 @@ using UnityEngine.UI;
 public class LevelUnoclImages2 : MonoBehaviour {
 
 
-    int  levelscopmpleted;
+    int  levelsCompleted;
     public GameObject[] lockimages;
 
 	// Use this for initialization
 	void Start () {
 
-        levelscopmpleted = PlayerPrefs.GetInt("levelhard");
+        levelsCompleted = PlayerPrefs.GetInt("levelhard");
 
         levelUnlock();
 	
@@ -24,7 +24,7 @@ public class LevelUnoclImages2 : MonoBehaviour {
 
     void levelUnlock()
     {
-         for (int i = 2; i <= levelscopmpleted; i++)
+         for (int i = 2; i <= levelsCompleted; i++)
         {
             lockimages[i-2].SetActive(false);
         }
