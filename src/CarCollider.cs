@@ -34,7 +34,7 @@ public class CarCollider : MonoBehaviour {
 	
 	void Update () 
 	{
-		ITManager.position=transform.position+new Vector3 (0,0,0);
+		ITManager.position=transform.position;
 		Arrow.transform.LookAt (findTarget);
 		soundMaster= GetComponent <AudioSource> ();
 
